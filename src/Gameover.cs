@@ -133,9 +133,9 @@ public class Gameover : MonoBehaviour {
 
 			print ("Level for the gameloader::::"+GameLoader.CurretnLevel +"Prefeb value:::"+PlayerPrefs.GetInt (PPs.PPSTimeL + GameLoader.CurretnLevel));
 
-			// The key is PPs.PPSTimeL joined with the 1-based level. GetInt returns 0 for a
+			// The key is PPs.PPSTimeL joined with the 0-based level. GetInt returns 0 for a
 			// missing key, so the screen shows unless a nonzero value is stored.
-			if ( PlayerPrefs.GetInt(PPs.PPSTimeL + GameLoader.CurretnLevel) == 0) {
+			if ( PlayerPrefs.GetInt(PPs.PPSTimeL + (GameLoader.CurretnLevel - 1)) == 0) {
 				isCanvasOn = true;
 				GameObject.Find ("CanvasTimeover").transform.GetChild(0).gameObject.SetActive(true);
 			}

@@ -36,8 +36,11 @@ public class LevelmenuSliderScroll : MonoBehaviour
                 mytransform.localPosition = Vector3.Lerp(mytransform.localPosition, new Vector3(mytransform.localPosition.x, mytransform.localPosition.y, -1), 0.1f);
                 mytransform.localScale = Vector2.Lerp(mytransform.localScale, new Vector2(1.2f,1.2f), 0.1f);
             }
-            mytransform.localPosition = Vector3.Lerp(mytransform.localPosition, new Vector3(mytransform.localPosition.x, mytransform.localPosition.y, 0), 0.1f);
-            mytransform.localScale = Vector2.Lerp(mytransform.localScale, new Vector2(1f, 1f), 0.1f);
+            else
+            {
+                mytransform.localPosition = Vector3.Lerp(mytransform.localPosition, new Vector3(mytransform.localPosition.x, mytransform.localPosition.y, 0), 0.1f);
+                mytransform.localScale = Vector2.Lerp(mytransform.localScale, new Vector2(1f, 1f), 0.1f);
+            }
         }
 
     }
