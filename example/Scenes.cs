@@ -35,7 +35,10 @@ public static class Scenes
 	static GameObject Obj (string name, Transform parent = null, string tag = null, bool active = true)
 	{
 		var g = new GameObject (name);
-		if (parent != null) g.transform.SetParent (parent);
+		if (parent != null) {
+			g.transform.SetParent (parent);
+			g.transform.localPosition = Vector3.zero;
+		}
 		if (tag != null) g.tag = tag;
 		g.SetActive (active);
 		return g;

@@ -161,6 +161,7 @@ namespace UnityEngine
 		{
 			var map = new Dictionary<Object, Object> ();
 			var copy = CloneTree (original, null, map);
+			copy.name = original.name + "(Clone)";
 			foreach (var pair in map) {
 				if (!(pair.Value is Component c) || c is Transform) continue;
 				for (var t = c.GetType (); t != typeof (Component); t = t.BaseType)
