@@ -60,7 +60,7 @@ public static class Scenes
 	{
 		var b = Add<Button> (name, parent);
 		b.gameObject.AddComponent<Image> ();
-		b.onClick.AddListener (click);
+		if (click != null) b.onClick.AddListener (click);
 		return b;
 	}
 
@@ -183,10 +183,11 @@ public static class Scenes
 		Label ("txtEarn", hud);
 		Label ("txtTimer", hud).gameObject.AddComponent<TimerText> ();
 		toggle.bg = Add<Image> ("bg", hud);
-		toggle.left = Btn ("btnLeft", hud, () => { });
-		toggle.right = Btn ("btnRight", hud, () => { });
-		toggle.up = Btn ("btnUp", hud, () => { });
-		toggle.down = Btn ("btnDown", hud, () => { });
+		// The arrows' press and release events call PlayerController's OnPress methods and Player_reset.
+		toggle.left = Btn ("btnLeft", hud, null);
+		toggle.right = Btn ("btnRight", hud, null);
+		toggle.up = Btn ("btnUp", hud, null);
+		toggle.down = Btn ("btnDown", hud, null);
 		foreach (var b in new[] { toggle.left, toggle.right, toggle.up, toggle.down }) b.GetComponent<Image> ().raycastTarget = false;
 		toggle.joystick = Obj ("Joystick", hud);
 		toggle.joystick.transform.position = new Vector3 (120f, 120f, 0f);

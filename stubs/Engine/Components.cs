@@ -8,18 +8,16 @@ namespace UnityEngine
 	{
 		Vector3 speed;
 		internal bool sleeping;
-		public float mass = 1f;
 
 		public Vector3 velocity { get { return speed; } set { speed = value; if (value != Vector3.zero) sleeping = false; } }
 
 		public void AddForce (Vector3 force)
 		{
-			speed += force / mass * Time.fixedDeltaTime;
+			speed += force * Time.fixedDeltaTime;
 			if (force != Vector3.zero) sleeping = false;
 		}
 
 		public void Sleep () { sleeping = true; speed = Vector3.zero; }
-		public bool IsSleeping () { return sleeping; }
 	}
 
 	public class Collider : Component { public bool enabled = true; }
@@ -30,7 +28,6 @@ namespace UnityEngine
 	{
 		public Collision (GameObject other) { gameObject = other; }
 		public GameObject gameObject { get; }
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public class Renderer : Component
@@ -46,7 +43,6 @@ namespace UnityEngine
 		readonly Dictionary<string, Texture> textures = new Dictionary<string, Texture> ();
 		public Texture mainTexture;
 		public void SetTexture (string propertyName, Texture texture) { textures[propertyName] = texture; }
-		public Texture GetTexture (string propertyName) { return textures.TryGetValue (propertyName, out var t) ? t : null; }
 	}
 
 	public class Texture : Object { }

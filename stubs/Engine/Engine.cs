@@ -261,7 +261,7 @@ namespace UnityEngine
 		public static float time { get { return (float)Engine.time; } }
 	}
 
-	public enum KeyCode { None, Escape, Return, Space }
+	public enum KeyCode { Escape }
 
 	public static class Input
 	{
@@ -278,7 +278,6 @@ namespace UnityEngine
 		static readonly System.Random random = new System.Random ();
 		/// <summary>The maximum is excluded.</summary>
 		public static int Range (int min, int max) { return max <= min ? min : random.Next (min, max); }
-		public static float Range (float min, float max) { return min + (float)random.NextDouble () * (max - min); }
 	}
 
 	public class AsyncOperation { public bool isDone { get; internal set; } }
@@ -289,7 +288,6 @@ namespace UnityEngine.SceneManagement
 	public static class SceneManager
 	{
 		public static void LoadScene (string sceneName) { Engine.pendingLoad = sceneName; }
-		public static void LoadScene (int sceneBuildIndex) { Engine.pendingLoad = Engine.buildScenes[sceneBuildIndex]; }
 	}
 }
 

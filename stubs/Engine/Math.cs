@@ -10,7 +10,6 @@ namespace UnityEngine
 		public static Vector2 Lerp (Vector2 a, Vector2 b, float t) { t = Mathf.Clamp01 (t); return new Vector2 (a.x + (b.x - a.x) * t, a.y + (b.y - a.y) * t); }
 		public static implicit operator Vector3 (Vector2 v) { return new Vector3 (v.x, v.y, 0f); }
 		public static implicit operator Vector2 (Vector3 v) { return new Vector2 (v.x, v.y); }
-		public override string ToString () { return string.Format ("({0:F2}, {1:F2})", x, y); }
 	}
 
 	public struct Vector3
@@ -40,7 +39,6 @@ namespace UnityEngine
 
 		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) { t = Mathf.Clamp01 (t); return a + (b - a) * t; }
 		public static float Distance (Vector3 a, Vector3 b) { return (a - b).magnitude; }
-		public static float Dot (Vector3 a, Vector3 b) { return a.x * b.x + a.y * b.y + a.z * b.z; }
 		public static Vector3 Cross (Vector3 a, Vector3 b) { return new Vector3 (a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x); }
 		public override string ToString () { return string.Format ("({0:F2}, {1:F2}, {2:F2})", x, y, z); }
 	}
@@ -137,7 +135,6 @@ namespace UnityEngine
 		public static int FloorToInt (float f) { return (int)Math.Floor (f); }
 		public static float Clamp (float value, float min, float max) { return value < min ? min : value > max ? max : value; }
 		public static float Clamp01 (float value) { return Clamp (value, 0f, 1f); }
-		public static float Lerp (float a, float b, float t) { return a + (b - a) * Clamp01 (t); }
 		/// <summary>Goes from 0 up to length and back down as t grows.</summary>
 		public static float PingPong (float t, float length)
 		{

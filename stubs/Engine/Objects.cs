@@ -127,7 +127,7 @@ namespace UnityEngine
 		public Vector3 localScale = Vector3.one;
 		public Quaternion rotation = Quaternion.identity;
 
-		public Transform parent { get { return parentTransform; } set { SetParent (value); } }
+		public Transform parent { get { return parentTransform; } }
 		public Transform root { get { return parentTransform == null ? this : parentTransform.root; } }
 		public int childCount { get { return children.Count; } }
 
