@@ -86,6 +86,8 @@ public static class Scenes
 		var loader = Obj ("GameLoader").AddComponent<GameLoader> ();
 		loader.sound = Add<Slider> ("SoundSlider", loader.transform);
 		loader.music = Add<Slider> ("MusicSlider", loader.transform);
+		loader.sound.onValueChanged.AddListener (loader.OnSoundSliderChange);
+		loader.music.onValueChanged.AddListener (loader.OnMusicSliderChange);
 
 		var ids = Obj ("GameIDsnLinks").AddComponent<GameIDsnLinks> ();
 		ids.AndroidAppID = "ca-app-pub-0000000000000000~0000000000";

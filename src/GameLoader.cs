@@ -39,6 +39,8 @@ public class GameLoader: MonoBehaviour {
 		// Both calls write AudioListener.volume, so the music value is what remains after Start.
 		AssignSoundSettings ();
 		AssignMusicSettings ();
+		sound.value = PlayerPrefs.GetFloat (PPs.SOUNDVOLUME);
+		music.value = PlayerPrefs.GetFloat (PPs.MUSICVOLUME);
 		setGet_CurrentLevel ();
 		serGet_MaxLevel ();
 		// The arrays exist only after Start has run. Gameover reads them in OnEnable, so they must
@@ -58,6 +60,16 @@ public class GameLoader: MonoBehaviour {
 	void Update()
 	{
 		
+	}
+	public void OnSoundSliderChange()
+	{
+		PlayerPrefs.SetFloat (PPs.SOUNDVOLUME, sound.value);
+		PlayerPrefs.Save ();
+	}
+	public void OnMusicSliderChange()
+	{
+		PlayerPrefs.SetFloat (PPs.MUSICVOLUME, music.value);
+		PlayerPrefs.Save ();
 	}
 	/// <summary>
 	/// The stored int becomes the volume directly, so 1 is full volume and 0 mutes.

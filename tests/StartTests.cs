@@ -25,6 +25,23 @@ public class StartTests : GameTest
 	}
 
 	[Fact]
+	public void Music_slider_shows_the_saved_volume_and_a_change_is_played_and_saved ()
+	{
+		PlayerPrefs.SetFloat (PPs.MUSICVOLUME, 0.3f);
+		Load ("MainMenu");
+		var slider = GameObject.Find ("MusicSlider").GetComponent<Slider> ();
+		Assert.Equal (0.3f, slider.value);
+
+		slider.value = 0.6f;
+		Engine.Frame (1f / 60f);
+		Assert.Equal (0.6f, GameObject.Find ("Music").GetComponent<AudioSource> ().volume);
+
+		Engine.Reset ();
+		Load ("MainMenu");
+		Assert.Equal (0.6f, PlayerPrefs.GetFloat (PPs.MUSICVOLUME));
+	}
+
+	[Fact]
 	public void Begin_panel_shows_level_one_goals_and_ok_starts_the_countdown ()
 	{
 		Level (1, ok: false);

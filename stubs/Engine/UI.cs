@@ -37,13 +37,22 @@ namespace UnityEngine.UI
 		}
 	}
 
-	/// <summary>The value stays between minValue and maxValue.</summary>
+	/// <summary>The value stays between minValue and maxValue; onValueChanged is raised when it changes.</summary>
 	public class Slider : Behaviour
 	{
 		float current, max = 1f;
 		public float minValue;
+		public UnityEvent onValueChanged = new UnityEvent ();
 		public float maxValue { get { return max; } set { max = value; this.value = current; } }
-		public float value { get { return current; } set { current = Mathf.Clamp (value, minValue, max); } }
+		public float value {
+			get { return current; }
+			set {
+				var v = Mathf.Clamp (value, minValue, max);
+				if (v == current) return;
+				current = v;
+				onValueChanged.Invoke ();
+			}
+		}
 	}
 
 	public class Scrollbar : Behaviour { public float value; }
