@@ -1872,8 +1872,8 @@ public class CheckPointPuchase : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Revival for a purchased second checkpoint. Drones exist only for levels 10 to 15, so for
-	/// second checkpoints on levels 4 to 9 nothing happens here.
+	/// Revival for a purchased second checkpoint. Levels 10 to 15 have a drone for it; levels 4 to
+	/// 9 have none, so the level's own drone carries the player to its checkpoint.
 	/// </summary>
 	public void CP_Position1()
 	{		
@@ -1918,6 +1918,48 @@ public class CheckPointPuchase : MonoBehaviour
 
 			chkdroneL15_ = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL15_>();
 			chkdroneL15_.OnClickEnableDrone ();
+		}
+			else if (isL42nd == true&&isHealthCheckpoint==true)
+		{			
+			GameObject.Find ("Player").transform.GetChild (0).GetComponent<MeshRenderer>().enabled=false;
+
+			chkdroneL4 = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL4>();
+			chkdroneL4.OnClickEnableDrone ();
+		}
+			else if (isL52nd == true&&isHealthCheckpoint==true)
+		{			
+			GameObject.Find ("Player").transform.GetChild (0).GetComponent<MeshRenderer>().enabled=false;
+
+			chkdroneL5 = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL5>();
+			chkdroneL5.OnClickEnableDrone ();
+		}
+			else if (isL62nd == true&&isHealthCheckpoint==true)
+		{			
+			GameObject.Find ("Player").transform.GetChild (0).GetComponent<MeshRenderer>().enabled=false;
+
+			chkdroneL6 = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL6>();
+			chkdroneL6.OnClickEnableDrone ();
+		}
+			else if (isL72nd == true&&isHealthCheckpoint==true)
+		{			
+			GameObject.Find ("Player").transform.GetChild (0).GetComponent<MeshRenderer>().enabled=false;
+
+			chkdroneL7 = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL7>();
+			chkdroneL7.OnClickEnableDrone ();
+		}
+			else if (isL82nd == true&&isHealthCheckpoint==true)
+		{			
+			GameObject.Find ("Player").transform.GetChild (0).GetComponent<MeshRenderer>().enabled=false;
+
+			chkdroneL8 = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL8>();
+			chkdroneL8.OnClickEnableDrone ();
+		}
+			else if (isL92nd == true&&isHealthCheckpoint==true)
+		{			
+			GameObject.Find ("Player").transform.GetChild (0).GetComponent<MeshRenderer>().enabled=false;
+
+			chkdroneL9 = GameObject.Find("Player").transform.Find("Colli_").GetComponent<CheckPointDroneL9>();
+			chkdroneL9.OnClickEnableDrone ();
 		}
 	}
 

@@ -49,15 +49,16 @@ public class CheckPointTests : GameTest
 	}
 
 	[Theory]
-	[InlineData (9)]
-	[InlineData (10)]
-	public void A_bought_checkpoint_flies_the_drone_which_sets_the_player_down_there (int level)
+	[InlineData (9, "1")]
+	[InlineData (10, "1")]
+	[InlineData (9, "2")]
+	public void A_bought_checkpoint_flies_the_drone_which_sets_the_player_down_there (int level, string zone)
 	{
 		PlayerPrefs.SetInt (PPs.PPSTotalEarnCoin, 500);
 		Level (level);
 		var checkPoint = level == 9 ? new Vector3 (-121.93f, 1.47f, -432.32f) : Colli.GetComponent<CheckPointDroneL10> ().checkPoint;
-		Touch ("CheckPoint1");
-		Click (Panel ("CanvasCheckPoint"), "btnYes");
+		Touch ("CheckPoint" + zone);
+		Click (Panel (zone == "1" ? "CanvasCheckPoint" : "CanvasCheckPoint2"), "btnYes");
 		var drone = GameObject.Find ("Drone" + level);
 		Assert.Same (drone.transform, CameraFollow.target);
 		Assert.False (Player.transform.GetChild (0).GetComponent<MeshRenderer> ().enabled);
