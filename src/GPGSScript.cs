@@ -104,11 +104,15 @@ public class GPGSScript : MonoBehaviour {
 	}
 
 	//Complete Game
+	// Seven steps for each level unlocked. The steps are set, not added, so a repeated report does
+	// not advance it.
 	public void ReportProgess_GameComplete()
 	{
-		PlayGamesPlatform.Instance.IncrementAchievement("ACHIEVEMENT_ID_GAME_COMPLETE", 7, success => {
+		if (GameLoader.MaxLevel > 1) {
+			PlayGamesPlatform.Instance.SetStepsAtLeast("ACHIEVEMENT_ID_GAME_COMPLETE", (GameLoader.MaxLevel - 1) * 7, success => {
 
-		});
+			});
+		}
 	}
 
 

@@ -90,9 +90,11 @@ public class PlayTests : GameTest
 		Assert.Equal (new[] { 1, 1, 0, 1 }, new[] { PPs.PPSPickupObjL0_, PPs.PPSTimeL0_, PPs.PPSHealthL0_, PPs.PPSLEVEL_1 }.Select (k => PlayerPrefs.GetInt (k)));
 		Assert.Equal (2, Stars (score));
 
+		Social.calls.Clear ();
 		Click (score, "btnNextLevel");
 		Frames (0.1f);
 		Assert.Equal ("Level2", Application.loadedLevelName);
+		Assert.Equal (new[] { "SetStepsAtLeast(ACHIEVEMENT_ID_GAME_COMPLETE, 7)" }, Social.calls);
 		Assert.Equal (new[] { 2, 2 }, new[] { PlayerPrefs.GetInt (PPs.PPCURR_LEVEL), PlayerPrefs.GetInt (PPs.PPMAX_LEVEL) });
 	}
 

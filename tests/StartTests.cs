@@ -170,11 +170,18 @@ public class StartTests : GameTest
 	{
 		PlayerPrefs.SetInt (PPs.PPSLEVEL_1, 1);
 		PlayerPrefs.SetInt (PPs.PPSTotalEarnCoin, 600);
+		PlayerPrefs.SetInt (PPs.PPMAX_LEVEL, 3);
 		Load ("MainMenu");
 		Assert.Equal (new[] {
 			"ReportProgress(ACHIEVEMENT_ID_FIRST_LEVEL, 100)", "ReportProgress(ACHIEVEMENT_ID_RICHNESS, 100)",
-			"IncrementAchievement(ACHIEVEMENT_ID_GAME_COMPLETE, 7)", "ReportScore(600, LEADERBOARD_ID_HIGHEST_LEVEL)" },
-			Social.calls.Where (c => c.StartsWith ("Report") || c.StartsWith ("Increment")));
+			"ReportScore(600, LEADERBOARD_ID_HIGHEST_LEVEL)" },
+			Social.calls.Where (c => c.StartsWith ("Report")));
+
+		// Two levels unlocked make 14 steps; opening the achievements again does not add to them.
+		Social.calls.Clear ();
+		Click (Panel ("MainMenu"), "btnAchievements");
+		Click (Panel ("MainMenu"), "btnAchievements");
+		Assert.Equal (2, Social.calls.Count (c => c == "SetStepsAtLeast(ACHIEVEMENT_ID_GAME_COMPLETE, 14)"));
 	}
 
 	[Fact]

@@ -1,5 +1,5 @@
 // Stand-in for Google Play Games and the Social API: there is no account here, so sign-in fails; each
-// report, increment and UI request is recorded in Social.calls with its id and value, printed, and answered false.
+// report, step count and UI request is recorded in Social.calls with its id and value, printed, and answered false.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -12,7 +12,7 @@ namespace GooglePlayGames
 		public static PlayGamesPlatform Instance { get; } = new PlayGamesPlatform ();
 
 		public static void Activate () { Social.Record ("Activate"); }
-		public void IncrementAchievement (string id, int steps, Action<bool> callback) { Social.Record ("IncrementAchievement(" + id + ", " + steps + ")"); callback (false); }
+		public void SetStepsAtLeast (string id, int steps, Action<bool> callback) { Social.Record ("SetStepsAtLeast(" + id + ", " + steps + ")"); callback (false); }
 		public void SignOut () { Social.Record ("SignOut"); }
 	}
 }
