@@ -92,9 +92,8 @@ public class Gameover : MonoBehaviour {
 	void CheckPlayerHealth()
 	{
 		healthslider.value = health;
-		// An exact compare holds because health starts at a whole number and only drops by one per
-		// hit.
-		if (health == 0f) 
+		// Two hits between frames can take health below zero, so anything at or below zero counts.
+		if (health <= 0f) 
 		{			
 			isGameOver = true;
 			strReason4GameOver = "Player Health Over.";
@@ -109,9 +108,9 @@ public class Gameover : MonoBehaviour {
 	{
 		tmr -= Time.deltaTime;
 
-		// For example, tmr 125.4 gives minutes 2 and seconds 5.4, shown as " 02 : 05".
+		// For example, tmr 125.4 gives minutes 2 and seconds 5, shown as " 02 : 05".
 		var minutes = Mathf.Floor(tmr / 60);
-		var seconds = tmr % 60;
+		var seconds = Mathf.Floor(tmr % 60);
 
 		// The time text animation is switched on inside the window from 6 to 5 seconds left. It
 		// may be hit on several frames.
@@ -183,7 +182,7 @@ public class Gameover : MonoBehaviour {
 		if (other.gameObject.tag == "Obstcle") {			
 			health--;
 			healthslider.value = health;
-			gameObject.AddComponent<AudioSource> ().PlayOneShot(obstcleAudio);
+			gameObject.GetComponent<AudioSource> ().PlayOneShot(obstcleAudio);
 			StartCoroutine(Wait());
 		} 
 		if (other.gameObject.tag == "Finish") {
@@ -286,10 +285,10 @@ public class Gameover : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Builds a score out of 100 from three parts. Finishing in time gives 50. Pickups give
-	/// pickup_ratio, 30 by default, scaled by the fraction collected. Health gives health_ratio, 20
-	/// by default, scaled by the fraction left. For example, 9 of 9 pickups and 5 of 10 health in
-	/// time gives 50 + 30 + 10 = 90.
+	/// Builds a score out of 100 from three parts. Finishing in time gives time_ratio, 50 by
+	/// default. Pickups give pickup_ratio, 30 by default, scaled by the fraction collected. Health
+	/// gives health_ratio, 20 by default, scaled by the fraction left. For example, 9 of 9 pickups
+	/// and 5 of 10 health in time gives 50 + 30 + 10 = 90.
 	/// </summary>
 	public void fun_gameover()
 	{	isLevelFinish = true;
@@ -309,7 +308,7 @@ public class Gameover : MonoBehaviour {
 			}
 			else {
 				per_time = 100f;
-				ratio_per_time = 50;
+				ratio_per_time = time_ratio;
 			}
 
 

@@ -55,7 +55,7 @@ public class StartTests : GameTest
 		Click (begin, "btnOk");
 		Assert.False (begin.gameObject.activeSelf);
 		Assert.True (Hud.gameObject.activeSelf);
-		Frames (1f);
+		Frames (0.5f);
 		Assert.Equal (" 01 : 39", TextOf (Hud, "txtTime"));
 	}
 
@@ -72,7 +72,7 @@ public class StartTests : GameTest
 		Load ("Level1");
 		Assert.False (Panel ("CanvasBegin").gameObject.activeSelf);
 		Assert.True (Hud.gameObject.activeSelf);
-		Frames (1f);
+		Frames (0.5f);
 		Assert.Equal (" 01 : 39", TextOf (Hud, "txtTime"));
 	}
 
