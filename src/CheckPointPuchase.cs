@@ -1503,6 +1503,8 @@ public class CheckPointPuchase : MonoBehaviour
 					isL151st = true;
 				}
 				PrepareGameOver ();
+				// The offer is settled, so a later insurance panel neither revives nor resets.
+				ischeckpoint = false;
 			}
 		}
 		else
@@ -1665,6 +1667,7 @@ public class CheckPointPuchase : MonoBehaviour
 					isL152nd = true;
 				}
 				PrepareGameOver ();
+				ischeckpoint2 = false;
 			}
 		}
 		else
