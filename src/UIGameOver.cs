@@ -327,9 +327,9 @@ public class UIGameOver : MonoBehaviour {
 			PlayerPrefs.SetInt (PPs.PPSPickupObjL + (currLev - 1), 1);
 			PlayerPrefs.Save ();
 		}
-		// Integer half. With BallHealth 5 the half is 2, so a stored best of 3 is needed for the
-		// flag.
-		if (PlayerPrefs.GetInt (PPs.PPSTouchL + (currLev - 1)) <= GameLoader.BallHealth [GameLoader.CurretnLevel - 1] / 2) {
+		// Integer half, the same test as completion below. With BallHealth 10 a stored best of 5
+		// earns the flag.
+		if (PlayerPrefs.GetInt (PPs.PPSTouchL + (currLev - 1)) < GameLoader.BallHealth [GameLoader.CurretnLevel - 1] / 2) {
 			strReason4GameOver += "No more health............";
 
 			PlayerPrefs.SetInt (PPs.PPSHealthL + (currLev - 1), 0);

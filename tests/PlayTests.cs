@@ -87,8 +87,8 @@ public class PlayTests : GameTest
 		Assert.True (score.gameObject.activeSelf);
 		Assert.Equal (new[] { "90", "90" }, new[] { TextOf (score, "txtCurr_Earn"), TextOf (score, "txtBest_Earn") });
 		Assert.Equal (90, Coins);
-		Assert.Equal (new[] { 1, 1, 0, 1 }, new[] { PPs.PPSPickupObjL0_, PPs.PPSTimeL0_, PPs.PPSHealthL0_, PPs.PPSLEVEL_1 }.Select (k => PlayerPrefs.GetInt (k)));
-		Assert.Equal (2, Stars (score));
+		Assert.Equal (new[] { 1, 1, 1, 1 }, new[] { PPs.PPSPickupObjL0_, PPs.PPSTimeL0_, PPs.PPSHealthL0_, PPs.PPSLEVEL_1 }.Select (k => PlayerPrefs.GetInt (k)));
+		Assert.Equal (3, Stars (score));
 
 		Social.calls.Clear ();
 		Click (score, "btnNextLevel");
