@@ -36,7 +36,7 @@ public class GameLoader: MonoBehaviour {
 	}
 	void Start()
 	{
-		// Both calls write AudioListener.volume, so the music value is what remains after Start.
+		// The sound volume goes to the listener; MusicScript_ gives the music its own volume.
 		AssignSoundSettings ();
 		AssignMusicSettings ();
 		sound.value = PlayerPrefs.GetFloat (PPs.SOUNDVOLUME);
@@ -97,11 +97,8 @@ public class GameLoader: MonoBehaviour {
 
 	void AssignMusicSettings()
 	{
-		if (PlayerPrefs.HasKey (PPs.MUSICVOLUME)) {
-			AudioListener.volume = PlayerPrefs.GetFloat(PPs.MUSICVOLUME);
-		} else {			
+		if (!PlayerPrefs.HasKey (PPs.MUSICVOLUME)) {
 			PlayerPrefs.SetFloat (PPs.MUSICVOLUME, 1f);
-			AudioListener.volume = 1f;			
 			PlayerPrefs.Save ();
 		}
 	}

@@ -17,7 +17,8 @@ public class StartTests : GameTest
 
 		PlayerPrefs.SetInt (PPs.PPCURR_LEVEL, 4);
 		PlayerPrefs.SetInt (PPs.PPMAX_LEVEL, 6);
-		PlayerPrefs.SetFloat (PPs.MUSICVOLUME, 0.5f);
+		PlayerPrefs.SetFloat (PPs.SOUNDVOLUME, 0.5f);
+		PlayerPrefs.SetFloat (PPs.MUSICVOLUME, 0.8f);
 		Engine.Reset ();
 		Load ("MainMenu");
 		Assert.Equal (new[] { 4, 6 }, new[] { GameLoader.CurretnLevel, GameLoader.MaxLevel });
