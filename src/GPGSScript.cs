@@ -32,6 +32,8 @@ public class GPGSScript : MonoBehaviour {
 					if( success )
 					{
 						Debug.Log("Authenticated !");
+						// OnEnable's reports went out before sign-in, so they are sent again now.
+						OnEnable ();
 					}
 					else
 						Debug.Log("Failed Authentication");
