@@ -28,8 +28,11 @@ public class PlayPauseExit : MonoBehaviour {
 		{
 			btnExit_.SetActive (false);
 		}
-		// The handler is added each time the object is enabled and never removed.
+		// Added on each enable and removed on disable, so a destroyed duplicate leaves none behind.
 		RemoteSettings.Updated += new RemoteSettings.UpdatedEventHandler(HandleRemoteUpdate);
+	}
+	void OnDisable(){
+		RemoteSettings.Updated -= new RemoteSettings.UpdatedEventHandler(HandleRemoteUpdate);
 	}
 	private void HandleRemoteUpdate()
 	{
