@@ -38,8 +38,10 @@ public class LookAt_Target : MonoBehaviour {
 		// At or below limitSpeed, the ball counts as held in the laser.
 		if (Player.GetComponent<Rigidbody> ().velocity.magnitude <= limitSpeed) {
 			if (Gameover.health > 0) {
-				// Each tick adds another AudioSource to this object.
-				gameObject.AddComponent<AudioSource> ().PlayOneShot (laserSound);
+				// The first tick adds the AudioSource; later ticks reuse it.
+				AudioSource laserAudio = gameObject.GetComponent<AudioSource> ();
+				if (laserAudio == null) laserAudio = gameObject.AddComponent<AudioSource> ();
+				laserAudio.PlayOneShot (laserSound);
 				GameObject.Find ("CanvasPlayerHealth").transform.GetChild (0).gameObject.SetActive (true);
 				Gameover.health--;
 				prtl_target.SetActive (true);

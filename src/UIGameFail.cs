@@ -35,7 +35,9 @@ public class UIGameFail : MonoBehaviour {
             print("Node is activated");
         }
 
-        this.gameObject.AddComponent<AudioSource>().PlayOneShot(canvasSound);
+        AudioSource canvasAudio = this.gameObject.GetComponent<AudioSource>();
+        if (canvasAudio == null) canvasAudio = this.gameObject.AddComponent<AudioSource>();
+        canvasAudio.PlayOneShot(canvasSound);
 
         GameObject.Find("Main Camera").gameObject.GetComponent<CameraFollow>().enabled = false;
 

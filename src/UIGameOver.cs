@@ -85,7 +85,9 @@ public class UIGameOver : MonoBehaviour {
 	void OnEnable () {
 		GameObject.Find("Main Camera").gameObject.GetComponent<CameraFollow>().enabled = false;
 
-        base.gameObject.AddComponent<AudioSource>().PlayOneShot(sound_canv);
+        AudioSource canvasAudio = base.gameObject.GetComponent<AudioSource>();
+        if (canvasAudio == null) canvasAudio = base.gameObject.AddComponent<AudioSource>();
+        canvasAudio.PlayOneShot(sound_canv);
 
         canvTrans = base.gameObject.transform;
 
