@@ -25,13 +25,13 @@ public class LevelmenuSliderScroll : MonoBehaviour
     /// Eases each of the first 15 thumbnails a tenth of the remaining distance per call, so it
     /// moves only while scroll events fire. For example, scale 1.0 toward 1.2 becomes 1.02.
     /// </summary>
-    void calle(int scaleIT)
+    void EaseThumbnails(int chosen)
     {
         // levelThumbnails needs at least 15 entries, or indexing throws.
-        for (int i = 0; i < 15; i++)
+        for (int i = 0; i < PPs.TOTAL_LEVEL; i++)
         {
             Transform mytransform = levelThumbnails[i].transform;
-            if (i == scaleIT)
+            if (i == chosen)
             {
                 mytransform.localPosition = Vector3.Lerp(mytransform.localPosition, new Vector3(mytransform.localPosition.x, mytransform.localPosition.y, -1), 0.1f);
                 mytransform.localScale = Vector2.Lerp(mytransform.localScale, new Vector2(1.2f,1.2f), 0.1f);
@@ -47,71 +47,71 @@ public class LevelmenuSliderScroll : MonoBehaviour
 
     public void OnLevelMenuSliderScroll() {
 
-        scrollVal = myScrollBar.GetComponent<Scrollbar>().value;
+        scrollVal = myScrollBar.value;
 
 
         // Fifteen bands 0.067 wide map the value to an index: 0.5 falls in 0.469–0.536, so index
         // 7. A value outside 0..1 matches no band and changes nothing.
         if (scrollVal >= 0 && scrollVal  < .067f)
         {
-            calle(0);
+            EaseThumbnails(0);
         }
         else if (scrollVal >= .067f && scrollVal < .134f)
         {
-            calle(1);
+            EaseThumbnails(1);
         }
         else if (scrollVal >= .134f && scrollVal < .201f)
         {
-            calle(2);
+            EaseThumbnails(2);
         }
         else if (scrollVal >= .201f && scrollVal < .268f)
         {
-            calle(3);
+            EaseThumbnails(3);
         }
         else if (scrollVal >= .268f && scrollVal < .335f)
         {
-            calle(4);
+            EaseThumbnails(4);
         }
         else if (scrollVal >= .335f && scrollVal < .402f)
         {
-            calle(5);
+            EaseThumbnails(5);
         }
         else if (scrollVal >= .402f && scrollVal < .469f)
         {
-            calle(6);
+            EaseThumbnails(6);
         }
         else if (scrollVal >= .469f && scrollVal < .536f)
         {
-            calle(7);
+            EaseThumbnails(7);
         }
         else if (scrollVal >= .536f && scrollVal < .603f)
         {
-            calle(8);
+            EaseThumbnails(8);
         }
         else if (scrollVal >= .603f && scrollVal < .670f)
         {
-            calle(9);
+            EaseThumbnails(9);
         }
         else if (scrollVal >= .670f && scrollVal < .737f)
         {
-            calle(10);
+            EaseThumbnails(10);
         }
         else if (scrollVal >= .737f && scrollVal < .804f)
         {
-            calle(11);
+            EaseThumbnails(11);
         }
         else if (scrollVal >= .804f && scrollVal < .871f)
         {
-            calle(12);
+            EaseThumbnails(12);
         }
         else if (scrollVal >= .871f && scrollVal < .938f)
         {
-            calle(13);
+            EaseThumbnails(13);
         }
         else if (scrollVal >= .938f && scrollVal <= 1f)
         {
             // The last band includes 1, so the fully scrolled end still selects index 14.
-            calle(14);
+            EaseThumbnails(14);
         }
     }
 
