@@ -53,7 +53,7 @@ public class UIGameOver : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
     
-		if (base.gameObject.activeSelf) {
+		if (gameObject.activeSelf) {
           
 			// Keeps the time-over panel hidden every frame while this panel is active.
 			GameObject.Find("CanvasTimeover").transform.GetChild(0).gameObject.SetActive(false);
@@ -65,7 +65,7 @@ public class UIGameOver : MonoBehaviour {
 		if (EarnCoinGameFlag) {
 		} else {
 			Health_per.text = string.Empty + (int)Gameover.per_health + "%";
-			p = (float)(Gameover.per_pickup / 100f);
+			p = Gameover.per_pickup / 100f;
 			Pickup_per.text = string.Empty + (int)Gameover.per_pickup + "%";
 
 			print ("Per value of health::::::::::::::" + h);
@@ -85,11 +85,11 @@ public class UIGameOver : MonoBehaviour {
 	void OnEnable () {
 		GameObject.Find("Main Camera").gameObject.GetComponent<CameraFollow>().enabled = false;
 
-        AudioSource canvasAudio = base.gameObject.GetComponent<AudioSource>();
-        if (canvasAudio == null) canvasAudio = base.gameObject.AddComponent<AudioSource>();
+        AudioSource canvasAudio = gameObject.GetComponent<AudioSource>();
+        if (canvasAudio == null) canvasAudio = gameObject.AddComponent<AudioSource>();
         canvasAudio.PlayOneShot(sound_canv);
 
-        canvTrans = base.gameObject.transform;
+        canvTrans = gameObject.transform;
 
 
 		// Both buttons start hidden and each branch shows one. If no level finished, neither
@@ -169,18 +169,18 @@ public class UIGameOver : MonoBehaviour {
 		sliderTime.maxValue = GameLoader.LevelFinishTimeLimite [GameLoader.CurretnLevel - 1];
 
 		if (Gameover.count != GameLoader.LevelFinishNeededDiamond [GameLoader.CurretnLevel - 1]) {
-			sliderPickup.value = (float)Gameover.count;
+			sliderPickup.value = Gameover.count;
 			Pickup_per.text = string.Empty + (int)Gameover.per_pickup + "%";
 		} else {				
-			sliderPickup.value = (float)sliderPickup.maxValue;
+			sliderPickup.value = sliderPickup.maxValue;
 			Pickup_per.text = string.Empty + (int)Gameover.per_pickup + "%";
 		}
 		
 		if(Gameover.isTimeOver){
-			sliderTime.value = (float)0;
+			sliderTime.value = 0;
 			Time_per.text="0%";
 		}else{
-			sliderTime.value = (float)sliderTime.maxValue;
+			sliderTime.value = sliderTime.maxValue;
 			Time_per.text="100%";
 		}
 
@@ -211,58 +211,58 @@ public class UIGameOver : MonoBehaviour {
 	/// </summary>
 	void setGetRate(int currEarn, int currLev){
 
-		int sto_dt = PlayerPrefs.GetInt (PPs.PPSHRATEL + (currLev - 1));
-		print ("stored Earn..........." + sto_dt);
-		if (currEarn > sto_dt) {
+		int best_earn = PlayerPrefs.GetInt (PPs.PPSHRATEL + (currLev - 1));
+		print ("stored Earn..........." + best_earn);
+		if (currEarn > best_earn) {
 			PlayerPrefs.SetInt (PPs.PPSHRATEL + (currLev - 1), currEarn);
 			PlayerPrefs.Save ();
 		} else {
-			PlayerPrefs.SetInt (PPs.PPSHRATEL + (currLev - 1), sto_dt);
+			PlayerPrefs.SetInt (PPs.PPSHRATEL + (currLev - 1), best_earn);
 			PlayerPrefs.Save ();
 
 		}
 		canvTrans.Find("txtCurr_Earn").GetComponent<Text>().text=string.Empty+currEarn;
 		canvTrans.Find("txtBest_Earn").GetComponent<Text>().text = string.Empty+PlayerPrefs.GetInt(PPs.PPSHRATEL + (currLev - 1));
 
-		Transform siblingTrans = canvTrans.Find ("imgRate").transform;
-		print ("Transform::::"+canvTrans.Find ("imgRate").transform+"Child:::::"+siblingTrans.GetChild(0).GetComponent<Image>().sprite);
+		Transform starsTrans = canvTrans.Find ("imgRate");
+		print ("Transform::::"+canvTrans.Find ("imgRate")+"Child:::::"+starsTrans.GetChild(0).GetComponent<Image>().sprite);
 
 		// Each met criterion fills the first still-empty star in order. Three flags fill three
 		// stars. Stars are never emptied here.
 		if (PlayerPrefs.GetInt (PPs.PPSTimeL + (currLev - 1)) == 1) 
 		{
-			if(siblingTrans.GetChild(0).GetComponent<Image>().sprite==emptySprite)
+			if(starsTrans.GetChild(0).GetComponent<Image>().sprite==emptySprite)
 			{
-				siblingTrans.GetChild(0).GetComponent<Image>().sprite = fillSprite;
-			}else if(siblingTrans.GetChild(1).GetComponent<Image>().sprite==emptySprite){
-				siblingTrans.GetChild(1).GetComponent<Image>().sprite = fillSprite;
-			}else if(siblingTrans.GetChild(2).GetComponent<Image>().sprite==emptySprite){
-				siblingTrans.GetChild(2).GetComponent<Image>().sprite = fillSprite;
+				starsTrans.GetChild(0).GetComponent<Image>().sprite = fillSprite;
+			}else if(starsTrans.GetChild(1).GetComponent<Image>().sprite==emptySprite){
+				starsTrans.GetChild(1).GetComponent<Image>().sprite = fillSprite;
+			}else if(starsTrans.GetChild(2).GetComponent<Image>().sprite==emptySprite){
+				starsTrans.GetChild(2).GetComponent<Image>().sprite = fillSprite;
 			}
 		}
 
 
 		if (PlayerPrefs.GetInt (PPs.PPSPickupObjL + (currLev - 1)) == 1)
 		{
-			if(siblingTrans.GetChild(0).GetComponent<Image>().sprite==emptySprite)
+			if(starsTrans.GetChild(0).GetComponent<Image>().sprite==emptySprite)
 			{
-				siblingTrans.GetChild(0).GetComponent<Image>().sprite = fillSprite;
-			}else if(siblingTrans.GetChild(1).GetComponent<Image>().sprite==emptySprite){
-				siblingTrans.GetChild(1).GetComponent<Image>().sprite = fillSprite;
-			}else if(siblingTrans.GetChild(2).GetComponent<Image>().sprite==emptySprite){
-				siblingTrans.GetChild(2).GetComponent<Image>().sprite = fillSprite;
+				starsTrans.GetChild(0).GetComponent<Image>().sprite = fillSprite;
+			}else if(starsTrans.GetChild(1).GetComponent<Image>().sprite==emptySprite){
+				starsTrans.GetChild(1).GetComponent<Image>().sprite = fillSprite;
+			}else if(starsTrans.GetChild(2).GetComponent<Image>().sprite==emptySprite){
+				starsTrans.GetChild(2).GetComponent<Image>().sprite = fillSprite;
 			}
 		}
 		if (PlayerPrefs.GetInt (PPs.PPSHealthL + (currLev - 1)) == 1) 
 		{
 
-			if(siblingTrans.GetChild(0).GetComponent<Image>().sprite==emptySprite)
+			if(starsTrans.GetChild(0).GetComponent<Image>().sprite==emptySprite)
 			{
-				siblingTrans.GetChild(0).GetComponent<Image>().sprite = fillSprite;
-			}else if(siblingTrans.GetChild(1).GetComponent<Image>().sprite==emptySprite){
-				siblingTrans.GetChild(1).GetComponent<Image>().sprite = fillSprite;
-			}else if(siblingTrans.GetChild(2).GetComponent<Image>().sprite==emptySprite){
-				siblingTrans.GetChild(2).GetComponent<Image>().sprite = fillSprite;
+				starsTrans.GetChild(0).GetComponent<Image>().sprite = fillSprite;
+			}else if(starsTrans.GetChild(1).GetComponent<Image>().sprite==emptySprite){
+				starsTrans.GetChild(1).GetComponent<Image>().sprite = fillSprite;
+			}else if(starsTrans.GetChild(2).GetComponent<Image>().sprite==emptySprite){
+				starsTrans.GetChild(2).GetComponent<Image>().sprite = fillSprite;
 			}
 		}
 
@@ -279,36 +279,36 @@ public class UIGameOver : MonoBehaviour {
 		sliderHealth.maxValue = GameLoader.BallHealth [GameLoader.CurretnLevel - 1];
 		sliderTime.maxValue = GameLoader.LevelFinishTimeLimite [GameLoader.CurretnLevel - 1];
 
-		int sto_spt_dt = Gameover.count;
-		int sto_dt = PlayerPrefs.GetInt (PPs.PPSPickupL + (currLev - 1));
+		int pickup_count = Gameover.count;
+		int best_pickup = PlayerPrefs.GetInt (PPs.PPSPickupL + (currLev - 1));
 
-		if (sto_spt_dt > sto_dt) {
-			PlayerPrefs.SetInt (PPs.PPSPickupL + (currLev - 1), sto_spt_dt);
+		if (pickup_count > best_pickup) {
+			PlayerPrefs.SetInt (PPs.PPSPickupL + (currLev - 1), pickup_count);
 			PlayerPrefs.Save ();
 			// Integer percent. 7 of 10 gives 70, and 2 of 3 gives 66. A target of 0 throws
 			// DivideByZeroException.
-			per_p = (sto_spt_dt * 100 / GameLoader.LevelFinishNeededDiamond [GameLoader.CurretnLevel - 1]);
-			sliderPickup.value = (float)sto_spt_dt;
+			per_p = (pickup_count * 100 / GameLoader.LevelFinishNeededDiamond [GameLoader.CurretnLevel - 1]);
+			sliderPickup.value = pickup_count;
 		} else {
-			PlayerPrefs.SetInt (PPs.PPSPickupL + (currLev - 1), sto_dt);
+			PlayerPrefs.SetInt (PPs.PPSPickupL + (currLev - 1), best_pickup);
 			PlayerPrefs.Save ();
-			per_p = (sto_dt * 100 / GameLoader.LevelFinishNeededDiamond [GameLoader.CurretnLevel - 1]);
-			sliderPickup.value = (float)sto_dt;
+			per_p = (best_pickup * 100 / GameLoader.LevelFinishNeededDiamond [GameLoader.CurretnLevel - 1]);
+			sliderPickup.value = best_pickup;
 		}
 		
-		int sto_hl_dt = (int)Gameover.health;
-		int sto1_dt = PlayerPrefs.GetInt (PPs.PPSTouchL + (currLev - 1));
+		int health_left = (int)Gameover.health;
+		int best_health = PlayerPrefs.GetInt (PPs.PPSTouchL + (currLev - 1));
 
-		if (sto_hl_dt > sto1_dt) {
-			PlayerPrefs.SetInt (PPs.PPSTouchL + (currLev - 1), sto_hl_dt);
+		if (health_left > best_health) {
+			PlayerPrefs.SetInt (PPs.PPSTouchL + (currLev - 1), health_left);
 			PlayerPrefs.Save ();
-			per_h = (sto_hl_dt * 100 / GameLoader.BallHealth [GameLoader.CurretnLevel - 1]);
-			sliderHealth.value = (float)sto_hl_dt;
+			per_h = (health_left * 100 / GameLoader.BallHealth [GameLoader.CurretnLevel - 1]);
+			sliderHealth.value = health_left;
 		} else {
-			PlayerPrefs.SetInt (PPs.PPSTouchL + (currLev - 1), sto1_dt);
+			PlayerPrefs.SetInt (PPs.PPSTouchL + (currLev - 1), best_health);
 			PlayerPrefs.Save ();
-			per_h = (sto1_dt * 100 / GameLoader.BallHealth [GameLoader.CurretnLevel - 1]);
-			sliderHealth.value = (float)sto1_dt;
+			per_h = (best_health * 100 / GameLoader.BallHealth [GameLoader.CurretnLevel - 1]);
+			sliderHealth.value = best_health;
 		}
 
 		// The time flag is sticky. Once the level is finished in time, a later timeout never
@@ -432,7 +432,7 @@ public class UIGameOver : MonoBehaviour {
 			print (GameLoader.CurretnLevel + " < " + PPs.TOTAL_LEVEL);
 			if (GameLoader.CurretnLevel < PPs.TOTAL_LEVEL) 
             {
-				// Incremented before CurretnLevel so that the check at 375 uses the level just
+				// Incremented before CurretnLevel so that the check below uses the level just
 				// played.
 				GameLoader.MaxLevel++;
 
@@ -468,7 +468,7 @@ public class UIGameOver : MonoBehaviour {
 
         GameObject.Find("Player").GetComponent<Rigidbody>().velocity = Vector3.zero;
         // Deactivating lets the next activation run OnEnable again.
-        base.gameObject.SetActive(false);
+        gameObject.SetActive(false);
 
     }  
 
