@@ -153,9 +153,9 @@ public class Gameover : MonoBehaviour {
 	void CheckTimeOver()
 	{
 		// The cast truncates, so 99.9 counts as 99.
-		int randNumber = (int)TimerText.timerc;
+		int elapsed = (int)TimerText.timerc;
 
-		if (randNumber == GameLoader.LevelFinishTimeLimite [(GameLoader.CurretnLevel-1)]) {
+		if (elapsed == GameLoader.LevelFinishTimeLimite [(GameLoader.CurretnLevel-1)]) {
 
 			isCanvasOn = true;
 			GameObject.Find ("CanvasTimeover").transform.GetChild(0).gameObject.SetActive(true);
@@ -292,14 +292,14 @@ public class Gameover : MonoBehaviour {
 	/// </summary>
 	public void fun_gameover()
 	{	isLevelFinish = true;
-		float curr_pickup = GameLoader.LevelFinishNeededDiamond [(GameLoader.CurretnLevel-1)];
+		float total_pickup = GameLoader.LevelFinishNeededDiamond [(GameLoader.CurretnLevel-1)];
 		float pickup = count;
 
 		// No cap is applied, so collecting more than the target gives over 100 percent.
-		per_pickup = (pickup * 100) / curr_pickup;
+		per_pickup = (pickup * 100) / total_pickup;
 
 		float ratio_per_pickup = (per_pickup * pickup_ratio)/100;
-		Debug.Log ("Total pickup:::"+curr_pickup +"Current pickup::"+pickup +"Percentage pickup::"+per_pickup +"ratio_per_pickup:::"+ratio_per_pickup);
+		Debug.Log ("Total pickup:::"+total_pickup +"Current pickup::"+pickup +"Percentage pickup::"+per_pickup +"ratio_per_pickup:::"+ratio_per_pickup);
 		float ratio_per_time =0;
 
 			if (isTimeOver) {
@@ -313,14 +313,14 @@ public class Gameover : MonoBehaviour {
 
 
 
-			float health_curr = GameLoader.BallHealth [(GameLoader.CurretnLevel-1)];
-			float targ_health = health;
+			float total_health = GameLoader.BallHealth [(GameLoader.CurretnLevel-1)];
+			float curr_health = health;
 
-		per_health = (targ_health * 100) / health_curr;
+		per_health = (curr_health * 100) / total_health;
 
 
 			float ratio_per_health = (per_health * health_ratio)/100;
-			Debug.Log ("Total health:::"+health_curr +"Current health::"+targ_health +"Percentage health::"+per_health +"ratio_per_health:::"+ratio_per_health);
+			Debug.Log ("Total health:::"+total_health +"Current health::"+curr_health +"Percentage health::"+per_health +"ratio_per_health:::"+ratio_per_health);
 
 			total_per_earn = ratio_per_time +  ratio_per_pickup + ratio_per_health;
 			isCanvasOn = true;
