@@ -23,10 +23,10 @@ public class MoraAppData : MonoBehaviour {
 
 		ScrollRect.verticalNormalizedPosition = 1;
 
-		foreach (BtnAndLink AL in BtnList) {
+		foreach (BtnAndLink btnAndLink in BtnList) {
 
-			AL.Btn.onClick.AddListener (() => {
-				OpanLink(AL.Link);
+			btnAndLink.Btn.onClick.AddListener (() => {
+				OpenLink(btnAndLink.Link);
 			});
 		}
 	}
@@ -37,17 +37,17 @@ public class MoraAppData : MonoBehaviour {
 
 		foreach (GameData newGameData in GameDataList) {
 		
-			GameObject G= (GameObject)Instantiate(GamePack);
-			G.transform.SetParent(GameObject.FindWithTag("LayOut").gameObject.transform);
-			G.transform.GetChild(0).GetComponent<Image>().sprite = newGameData.GameLogo1;
-			G.transform.GetChild (1).GetComponent<Text> ().text = newGameData.GameName;
-			G.transform.localScale = new Vector3 (1, 1, 1);
-			BtnList.Add(new BtnAndLink( G.GetComponent<Button>(),newGameData.GameLink1));
+			GameObject pack= (GameObject)Instantiate(GamePack);
+			pack.transform.SetParent(GameObject.FindWithTag("LayOut").transform);
+			pack.transform.GetChild(0).GetComponent<Image>().sprite = newGameData.GameLogo1;
+			pack.transform.GetChild (1).GetComponent<Text> ().text = newGameData.GameName;
+			pack.transform.localScale = new Vector3 (1, 1, 1);
+			BtnList.Add(new BtnAndLink( pack.GetComponent<Button>(),newGameData.GameLink1));
 
 		}
 	}
 
-	void OpanLink (string Link)
+	void OpenLink (string Link)
 	{
 		Application.OpenURL (Link);
 		print (Link);
