@@ -42,7 +42,7 @@ public class GameLoader: MonoBehaviour {
 		sound.value = PlayerPrefs.GetFloat (PPs.SOUNDVOLUME);
 		music.value = PlayerPrefs.GetFloat (PPs.MUSICVOLUME);
 		setGet_CurrentLevel ();
-		serGet_MaxLevel ();
+		setGet_MaxLevel ();
 		// The arrays exist only after Start has run. Gameover reads them in OnEnable, so they must
 		// be filled before it is enabled.
 		LevelFinishTimeLimite = new int[PPs.TOTAL_LEVEL];
@@ -53,7 +53,7 @@ public class GameLoader: MonoBehaviour {
 		// calls throw IndexOutOfRangeException.
 		AssignBallHealth ();
 		AssignNeededDiamond ();
-		AssignLevelFinshTime ();
+		AssignLevelFinishTime ();
 
 
 	}
@@ -159,7 +159,7 @@ public class GameLoader: MonoBehaviour {
 	/// <summary>
 	/// Countdown length in seconds. For example, level 1's 100 seconds shows as 01 : 40.
 	/// </summary>
-	void AssignLevelFinshTime()
+	void AssignLevelFinishTime()
 	{
 		//Level
 		LevelFinishTimeLimite[0] = 100;
@@ -298,7 +298,7 @@ public class GameLoader: MonoBehaviour {
 	/// <summary>
 	/// Same pattern as the current level: a missing key becomes 1 and is saved.
 	/// </summary>
-	void serGet_MaxLevel()
+	void setGet_MaxLevel()
 	{
 		if (PlayerPrefs.HasKey (PPs.PPMAX_LEVEL))
 		{
