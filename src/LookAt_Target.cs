@@ -23,7 +23,7 @@ public class LookAt_Target : MonoBehaviour {
 	public void start_health()
 	{
 		// The first tick comes one second after start, then every 0.5 seconds until stop_health.
-		InvokeRepeating("playerHelath", 1.0f, .5F);
+		InvokeRepeating("playerHealth", 1.0f, .5F);
 	}
 	public void stop_health()
 	{
@@ -31,9 +31,9 @@ public class LookAt_Target : MonoBehaviour {
 		prtl_target.SetActive (false);
 		ball_prtl.SetActive (false);
 		GameObject.Find ("CanvasPlayerHealth").transform.GetChild (0).gameObject.SetActive (false);
-		CancelInvoke ("playerHelath");
+		CancelInvoke ("playerHealth");
 	}
-	void playerHelath()
+	void playerHealth()
 	{
 		// At or below limitSpeed, the ball counts as held in the laser.
 		if (Player.GetComponent<Rigidbody> ().velocity.magnitude <= limitSpeed) {
