@@ -50,8 +50,7 @@ public class CheckPointPuchase : MonoBehaviour
 	/// </summary>
 	public int cost_checkpoint;
 	/// <summary>
-	/// Set once the first checkpoint has been paid for (GetCheckPoint). It differs from
-	/// ischeckpoint below only by letter case.
+	/// Set once the first checkpoint has been paid for (GetCheckPoint).
 	/// </summary>
 	public static bool isCheckPoint;
 	/// <summary>
@@ -68,11 +67,11 @@ public class CheckPointPuchase : MonoBehaviour
 	/// Set while a first-checkpoint offer is open from a "CheckPoint1" zone. The click handlers
 	/// check it to decide whether closing the panel should also reset the player.
 	/// </summary>
-	public static bool ischeckpoint;
+	public static bool isCheckPointOffered;
 	/// <summary>
-	/// Same as ischeckpoint, but for the "CheckPoint2" zone offer.
+	/// Same as isCheckPointOffered, but for the "CheckPoint2" zone offer.
 	/// </summary>
-	public static bool ischeckpoint2;
+	public static bool isCheckPoint2Offered;
 	/// <summary>
 	/// Set by every insurance and checkpoint zone. CP_Position and CP_Position1 launch a drone only
 	/// when this is true, in addition to the level flag.
@@ -326,7 +325,7 @@ public class CheckPointPuchase : MonoBehaviour
 			}
 			// Clears the pending first-checkpoint offer, so a later click on Ok or No does not run
 			// the reset a second time.
-			ischeckpoint = false;
+			isCheckPointOffered = false;
 		}
 	}
 	/// <summary>
@@ -516,7 +515,7 @@ public class CheckPointPuchase : MonoBehaviour
 		}
 		// Clears the pending first-checkpoint offer, just as PrepareGameOver does after its own
 		// reset.
-		ischeckpoint = false;
+		isCheckPointOffered = false;
 	}
 
 	/// <summary>
@@ -671,7 +670,7 @@ public class CheckPointPuchase : MonoBehaviour
 
 			// Only this second-zone branch clears the pending first-checkpoint offer. Closing its
 			// panel then does not run a level-start reset meant for checkpoint 1.
-			ischeckpoint = false;
+			isCheckPointOffered = false;
 
 			isL52nd = true;
 
@@ -1273,7 +1272,7 @@ public class CheckPointPuchase : MonoBehaviour
 
 				// Marks the offer as pending. OnClickYes then sets the level's first flag and
 				// revives, while OnClickNo and OnClickOk reset the player to the level start.
-				ischeckpoint = true;
+				isCheckPointOffered = true;
 				// Allows the drone path in CP_Position once this offer is bought.
 				isHealthCheckpoint = true;
 			}
@@ -1382,9 +1381,9 @@ public class CheckPointPuchase : MonoBehaviour
 
 				// Marks the second offer as pending. OnClickYes1, OnClickNo1 and OnClickOk1 check
 				// it.
-				ischeckpoint2 = true;
+				isCheckPoint2Offered = true;
 				isHealthCheckpoint = true;
-				print ("check point value main:::::" + ischeckpoint2 + ":::::" + isCheckPoint2);
+				print ("check point value main:::::" + isCheckPoint2Offered + ":::::" + isCheckPoint2);
 			}
 		}
 	}
@@ -1441,7 +1440,7 @@ public class CheckPointPuchase : MonoBehaviour
 
 			// Only a purchase made at a "CheckPoint1" zone revives right away. Insurance bought in
 			// a trigger zone just sets the flags and waits for a later death.
-			if (ischeckpoint == true)
+			if (isCheckPointOffered == true)
 			{				
 				// Sets the level's first flag here too, because the CheckPoint1 zone does not set
 				// it, and CP_Position needs it to pick the drone.
@@ -1504,7 +1503,7 @@ public class CheckPointPuchase : MonoBehaviour
 				}
 				PrepareGameOver ();
 				// The offer is settled, so a later insurance panel neither revives nor resets.
-				ischeckpoint = false;
+				isCheckPointOffered = false;
 			}
 		}
 		else
@@ -1538,12 +1537,12 @@ public class CheckPointPuchase : MonoBehaviour
 
 		// Only a pending checkpoint offer leads to a reset. Turning down insurance in a trigger
 		// zone just resumes play.
-		if (ischeckpoint == true || ischeckpoint2 == true)
+		if (isCheckPointOffered == true || isCheckPoint2Offered == true)
 		{
 			print ("not get chk....");
 			PrepareGameOver ();
-			ischeckpoint = false;
-			ischeckpoint2 = false;
+			isCheckPointOffered = false;
+			isCheckPoint2Offered = false;
 		}
 	}
 
@@ -1561,7 +1560,7 @@ public class CheckPointPuchase : MonoBehaviour
 
 		GameObject.Find ("CanvasCheckPoint").transform.GetChild (0).gameObject.SetActive (false);
 
-		if (ischeckpoint == true || ischeckpoint2 == true)
+		if (isCheckPointOffered == true || isCheckPoint2Offered == true)
 		{
 			PrepareGameOver ();
 		}
@@ -1572,7 +1571,7 @@ public class CheckPointPuchase : MonoBehaviour
 	/// </summary>
 	public void OnClickYes1()
 	{
-		print ("check point value yes btn:::::" + ischeckpoint2 + ":::::" + isCheckPoint2);
+		print ("check point value yes btn:::::" + isCheckPoint2Offered + ":::::" + isCheckPoint2);
 
 		GameObject.Find ("CanvasInput").transform.GetChild (0).gameObject.SetActive (true);
 
@@ -1601,7 +1600,7 @@ public class CheckPointPuchase : MonoBehaviour
 
 			GameObject.Find ("CanvasCheckPoint2").transform.GetChild (0).gameObject.SetActive (false);
 
-			if (ischeckpoint2 == true)
+			if (isCheckPoint2Offered == true)
 			{					
 				// Swaps the level's first flag for its second one. CP_Position1 checks only the
 				// second flags, and the first must not remain set alongside. Levels 2 and 3 have
@@ -1667,7 +1666,7 @@ public class CheckPointPuchase : MonoBehaviour
 					isL152nd = true;
 				}
 				PrepareGameOver ();
-				ischeckpoint2 = false;
+				isCheckPoint2Offered = false;
 			}
 		}
 		else
@@ -1702,7 +1701,7 @@ public class CheckPointPuchase : MonoBehaviour
 	{
 		Time.timeScale = 1;
 
-		print ("check point value no btn:::::" + ischeckpoint2 + ":::::" + isCheckPoint2);
+		print ("check point value no btn:::::" + isCheckPoint2Offered + ":::::" + isCheckPoint2);
 
 		GameObject.Find ("CanvasInput").transform.GetChild (0).gameObject.SetActive (true);
 
@@ -1714,11 +1713,11 @@ public class CheckPointPuchase : MonoBehaviour
 
 		// Clears both pending offers after the reset, so closing the first panel later does not
 		// reset the player again.
-		if (ischeckpoint2 == true)
+		if (isCheckPoint2Offered == true)
 		{
 			PrepareGameOver ();
-			ischeckpoint = false;
-			ischeckpoint2 = false;
+			isCheckPointOffered = false;
+			isCheckPoint2Offered = false;
 		}
 	}
 
@@ -1730,7 +1729,7 @@ public class CheckPointPuchase : MonoBehaviour
 	{
 		Time.timeScale = 1;
 
-		print ("check point value ok btn:::::" + ischeckpoint2 + ":::::" + isCheckPoint2);
+		print ("check point value ok btn:::::" + isCheckPoint2Offered + ":::::" + isCheckPoint2);
 
 		print ("Value of the first checkpoint:::" + isCheckPoint);
 
@@ -1742,10 +1741,10 @@ public class CheckPointPuchase : MonoBehaviour
 
 		GameObject.Find ("CanvasCheckPoint2").transform.GetChild (0).gameObject.SetActive (false);
 
-		if (ischeckpoint2 == true)
+		if (isCheckPoint2Offered == true)
 		{
 			PrepareGameOver ();
-			ischeckpoint2 = false;
+			isCheckPoint2Offered = false;
 		}
 	}
 
@@ -2003,7 +2002,7 @@ public class CheckPointPuchase : MonoBehaviour
 		isCheckPoint = false;
 		isCheckPoint2 = false;
 		isHealthCheckpoint = false;
-		ischeckpoint = false;
-		ischeckpoint2 = false;
+		isCheckPointOffered = false;
+		isCheckPoint2Offered = false;
 	}
 }

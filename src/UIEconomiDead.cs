@@ -47,25 +47,25 @@ public class UIEconomiDead : MonoBehaviour
         GameObject.Find("Main Camera").gameObject.GetComponent<CameraFollow>().enabled = true;
 
         GameObject.Find("CanvasCheckPoint").transform.GetChild(0).gameObject.SetActive(false);
-        // The isCheckPoint flags are cleared every time; the ischeckpoint flags only after
+        // The isCheckPoint flags are cleared every time; the isCheckPointOffered flags only after
         // PrepareGameOver has run for them.
         CheckPointPuchase.isCheckPoint = false;
         CheckPointPuchase.isCheckPoint2 = false;
 
-        if (CheckPointPuchase.ischeckpoint || CheckPointPuchase.ischeckpoint2)
+        if (CheckPointPuchase.isCheckPointOffered || CheckPointPuchase.isCheckPoint2Offered)
         {
             print("not get chk....");
             chkPoint.PrepareGameOver();
-            CheckPointPuchase.ischeckpoint = false;
-            CheckPointPuchase.ischeckpoint2 = false;
+            CheckPointPuchase.isCheckPointOffered = false;
+            CheckPointPuchase.isCheckPoint2Offered = false;
         }
 
 
         GameObject.Find("CanvasCheckPoint2").transform.GetChild(0).gameObject.SetActive(false);
-        if (CheckPointPuchase.ischeckpoint2)
+        if (CheckPointPuchase.isCheckPoint2Offered)
         {
             chkPoint.PrepareGameOver();
-            CheckPointPuchase.ischeckpoint2 = false;
+            CheckPointPuchase.isCheckPoint2Offered = false;
         }
     }
 }

@@ -45,7 +45,7 @@ public class CheckPointTests : GameTest
 		Touch ("CheckPoint1");
 		Click (Panel ("CanvasCheckPoint"), "btnNo");
 		Assert.Equal (Level9Start, Player.transform.position);
-		Assert.False (CheckPointPuchase.ischeckpoint);
+		Assert.False (CheckPointPuchase.isCheckPointOffered);
 	}
 
 	[Theory]
