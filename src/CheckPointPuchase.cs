@@ -329,21 +329,21 @@ public class CheckPointPuchase : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Decides whether to show an ad on this game over. With min1 = 1 and max1 = 2, s is always 1.
-	/// On the first call the counter goes from 0 to 1, matches s, shows an ad and goes back to 0,
-	/// so every call through here shows an ad.
+	/// Decides whether to show an ad on this game over. With min1 = 1 and max1 = 2, numberToBeShown
+	/// is always 1. On the first call the counter goes from 0 to 1, matches it, shows an ad and goes
+	/// back to 0, so every call through here shows an ad.
 	/// </summary>
 	void showAds() {
 
 		incrementShowAds ++;
 
-		int s = UnityEngine.Random.Range (min1, max1);
+		int numberToBeShown = UnityEngine.Random.Range (min1, max1);
 
-		print(incrementShowAds+" == "+s +" || "+ incrementShowAds  + " == " +  max1);
+		print(incrementShowAds+" == "+numberToBeShown +" || "+ incrementShowAds  + " == " +  max1);
 
 		// The second test lets the ad fire once the counter reaches max1, whatever the random pick
 		// was.
-		if (incrementShowAds == s || incrementShowAds == max1) 
+		if (incrementShowAds == numberToBeShown || incrementShowAds == max1) 
 		{
 			// Alternates the two networks. For example, the first ad is AdMob, the second is a
 			// Unity video, the third is AdMob again.
